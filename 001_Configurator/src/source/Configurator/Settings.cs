@@ -475,7 +475,6 @@ namespace Configurator {
                 if ( curProvLVI != null && curProvLVI != null ) {
                     queueConfig = ( QueueConfig ) curProvLVI.Tag;
                     queueConfig.RequestRoot = ProvVidtextBox.Text;
-                    queueConfig.ResponseRoot = ConsRespVidtextBox.Text;
                     queueConfig.NamespaceURI = ProvNamespaceURItextBox.Text;
                     queueConfig.TimeOut = ProvTimeOuttextBox.Text;
                     queueConfig.FilePrefix = ProvPrefixtextBox.Text;
@@ -485,7 +484,6 @@ namespace Configurator {
 
                 queueConfig = ( QueueConfig ) e.Item.Tag;
                 ProvVidtextBox.Text = queueConfig.RequestRoot;
-                ConsRespVidtextBox.Text = queueConfig.ResponseRoot;
                 ProvNamespaceURItextBox.Text = queueConfig.NamespaceURI;
                 ProvTimeOuttextBox.Text = queueConfig.TimeOut;
                 ProvPrefixtextBox.Text = queueConfig.FilePrefix;
@@ -573,7 +571,6 @@ namespace Configurator {
                 if ( this.curProvLVI != null ) {
                     QueueConfig queueConfig = ( QueueConfig ) this.curProvLVI.Tag;
                     queueConfig.RequestRoot = ProvVidtextBox.Text;
-                    queueConfig.ResponseRoot = ConsRespVidtextBox.Text;
                     queueConfig.NamespaceURI = ProvNamespaceURItextBox.Text;
                     queueConfig.TimeOut = ProvTimeOuttextBox.Text;
                     queueConfig.FilePrefix = ProvPrefixtextBox.Text;
@@ -608,6 +605,7 @@ namespace Configurator {
                     if ( key != null ) {
                         XmlElement elem = configXml.CreateElement( "add" );
                         elem.SetAttribute( "key", key );
+                        elem.SetAttribute( "value", newAppSettings[key] );
                         switch ( key ) {
                             case "ConsumerSigningStore":
                                 if ( StorecomboBox.SelectedIndex == 0 ) {
