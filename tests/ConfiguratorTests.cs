@@ -109,7 +109,8 @@ namespace Smev.Tests {
                 Ui.Answer( () => Ui.Click( form, button ), d => Ui.Choose( d, chosen ) );
                 Assert.Equal( chosen, Text( form, box ) );
             }
-            Ui.Answer( () => Ui.Click( form, "SelectDbfolderButton" ), d => Ui.Choose( d, db ) );
+            Type( form, "DbPath", dir );
+            Assert.Equal( new[] { "Open" }, Ui.Answer( () => Ui.Click( form, "SelectDbfolderButton" ), d => Ui.Choose( d, db ) ) );
             Assert.Equal( db, Text( form, "DbPath" ) );
         }
 

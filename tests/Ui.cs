@@ -64,20 +64,20 @@ namespace Smev.Tests {
         public static List<string> Answer( Action action, DialogResult result = DialogResult.OK ) => Answer( action, _ => result );
 
         /// <summary>
-        /// Answers a folder dialog with the folder, a file dialog with the file.
+        /// Answers a folder or file dialog with the path.
         /// </summary>
         public static DialogResult Choose( Form dialog, string path ) {
-            var controls = All( dialog ).ToList();
-            var tree = controls.OfType<TreeView>().FirstOrDefault();
-            if ( tree != null ) {
-                ( ( FolderBrowserDialog ) tree.GetType().GetField( "parentDialog", Hidden )!.GetValue( tree ) ).SelectedPath = path;
-                return DialogResult.OK;
+            switch ( dialog.GetType().GetField( "owner", Hidden )!.GetValue( dialog ) ) {
+                case FolderBrowserDialog folder:
+                    folder.SelectedPath = path;
+                    break;
+                case FileDialog:
+                    // typed into the file name box and opened, as the dialog takes no other answer
+                    dialog.Controls.OfType<ComboBox>().Last( c => c.GetType() == typeof( ComboBox ) ).Text = path;
+                    dialog.BeginInvoke( new Action( dialog.Controls.OfType<Button>().Single( b => b.Text == "Open" ).PerformClick ) );
+                    return DialogResult.None;
             }
-            controls.OfType<ComboBox>().Last( c => c.GetType() == typeof( ComboBox ) ).Text = path;
-            controls.OfType<Button>().Single( b => b.Text == "Open" ).PerformClick();
-            return DialogResult.None;
+            return DialogResult.OK;
         }
-
-        static IEnumerable<Control> All( Control parent ) => parent.Controls.Cast<Control>().SelectMany( c => new[] { c }.Concat( All( c ) ) );
     }
 }

@@ -16,7 +16,7 @@ namespace VCLib.Crypto
             using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
             {
                 store.Open(OpenFlags.ReadOnly);
-                return store.Certificates;
+                return new X509Certificate2Collection(store.Certificates);
             }
         }
 
