@@ -36,7 +36,7 @@ namespace VCLib.Smev
             var queued = new Request(Guid.NewGuid().ToString(), request, new MessageMetadata(messageId, messageId, "REQUEST", "requestIsQueued"));
             queues.Requests.Add(queued);
             queues.ByReplyTo[queued.ReplyTo] = queued;
-            return queued.Metadata;
+            return queued.GetMMetadata();
         }
 
         public IGetRequestResponseRequestMessage? GetRequest(IMessageTypeSelector selector)
@@ -52,10 +52,10 @@ namespace VCLib.Smev
         {
             if (response.Identifier == null || !queues.ByReplyTo.TryGetValue(response.Identifier, out var request))
                 throw new InvalidOperationException($"SMEV: нет запроса с ReplyTo '{response.Identifier}'");
-            var messageId = request.Metadata.MessageID;
+            var messageId = request.GetMMetadata().MessageID;
             var queued = new Response(response, new MessageMetadata(messageId, messageId, "RESPONSE", "responseIsQueued"));
             queues.Responses.Add(queued);
-            return queued.Metadata;
+            return queued.GetMMetadata();
         }
 
         public IGetResponseResponseResponseMessage? GetResponse(IMessageTypeSelector selector)
@@ -69,13 +69,13 @@ namespace VCLib.Smev
         /// </summary>
         public void Ack(IAckTargetMessage ack)
         {
-            var request = queues.Requests.FindIndex(r => r.Metadata.MessageID == ack.MessageId);
+            var request = queues.Requests.FindIndex(r => r.GetMMetadata().MessageID == ack.MessageId);
             if (request >= 0)
             {
                 queues.Requests.RemoveAt(request);
                 return;
             }
-            var response = queues.Responses.FindIndex(r => r.Metadata.MessageID == ack.MessageId);
+            var response = queues.Responses.FindIndex(r => r.GetMMetadata().MessageID == ack.MessageId);
             if (response < 0)
                 throw new InvalidOperationException($"SMEV: нет сообщения с MessageID '{ack.MessageId}'");
             queues.Responses.RemoveAt(response);

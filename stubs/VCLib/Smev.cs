@@ -92,7 +92,7 @@ namespace VCLib.Smev
         public static IGetRequestResponseRequestMessage? GetRequestResult(ISMEVMessageExchangePortTypeClient client, IMessageTypeSelector selector, XmlElement callerSignature)
         {
             var result = client.GetRequest(selector);
-            selector.RequestIdRef = result?.Request.Metadata.RequestIdRef;
+            selector.RequestIdRef = result?.Request.GetMMetadata().RequestIdRef;
             return result;
         }
 
@@ -207,13 +207,12 @@ namespace VCLib.Smev
     public class Request(string replyTo, ISenderProvidedRequestData senderData, IMessageMetadata metadata)
     {
         public string ReplyTo { get; } = replyTo;
-        public IMessageMetadata Metadata { get; } = metadata;
         /// <summary>
         /// Files on SMEV's FTP server: none, this stand-in has no FTP server.
         /// </summary>
         public IFSAuthInfo[]? FSAttachments { get; }
         public ISenderProvidedRequestData GetSenderData() => senderData;
-        public IMessageMetadata GetMMetadata() => Metadata;
+        public IMessageMetadata GetMMetadata() => metadata;
     }
 
     /// <summary>
@@ -221,9 +220,8 @@ namespace VCLib.Smev
     /// </summary>
     public class Response(ISenderProvidedResponseData senderData, IMessageMetadata metadata)
     {
-        public IMessageMetadata Metadata { get; } = metadata;
         public ISenderProvidedResponseData GetSenderData() => senderData;
-        public IMessageMetadata GetMMetadata() => Metadata;
+        public IMessageMetadata GetMMetadata() => metadata;
     }
 
     public class GetRequestResponseRequestMessage(Request request) : IGetRequestResponseRequestMessage
