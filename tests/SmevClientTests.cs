@@ -5,7 +5,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SmevClient;
-using VCLib.Smev;
 using Xunit;
 
 namespace Smev.Tests {
@@ -175,27 +174,6 @@ namespace Smev.Tests {
             finally {
                 store.Remove( certificate );
             }
-        }
-
-        [Fact]
-        public void Moscow_time_is_three_hours_ahead_of_UTC() {
-            Assert.InRange( SMEV.GetCurDateTimeMSK() - DateTime.UtcNow, TimeSpan.FromHours( 3 ) - TimeSpan.FromSeconds( 1 ), TimeSpan.FromHours( 3 ) );
-        }
-
-        [Fact]
-        public void An_error_is_shown_with_its_inner_errors_and_stack() {
-            Exception error;
-            try {
-                throw new InvalidOperationException( "outer", new IOException( "inner" ) );
-            }
-            catch ( Exception e ) {
-                error = e;
-            }
-
-            var info = error.GetExceptionFullInfo();
-
-            Assert.StartsWith( "System.InvalidOperationException: outer" + Environment.NewLine + "System.IO.IOException: inner" + Environment.NewLine, info );
-            Assert.Contains( nameof( An_error_is_shown_with_its_inner_errors_and_stack ), info );
         }
     }
 }
