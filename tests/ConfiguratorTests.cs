@@ -54,8 +54,8 @@ namespace Smev.Tests {
             Directory.Delete( dir, true );
         }
 
-        Settings Open() {
-            File.WriteAllText( "SMEVService.exe.Config", Config );
+        Settings Open( string config = Config ) {
+            File.WriteAllText( "SMEVService.exe.Config", config );
             var form = new Settings();
             form.Show();
             return form;
@@ -84,6 +84,10 @@ namespace Smev.Tests {
                     "WaitingParseQuque", "ThreadsParseQuque", "SMEVAddrtextBox", "ServAddrtextBox" }.Select( n => Text( form, n ) ) );
             Assert.Equal( new[] { "C1", "C2" }, Ui.Get<ListView>( form, "ConsumerlistView" ).Items.Cast<ListViewItem>().Select( i => i.Text ) );
             Assert.Equal( new[] { "P1", "P2" }, Ui.Get<ListView>( form, "ProviderslistView" ).Items.Cast<ListViewItem>().Select( i => i.Text ) );
+
+            using var badTimeOut = Open( Config.Replace( @"value=""30""", @"value=""x""" ) );
+            Assert.Equal( ("", "log", "http://localhost:2/svc"), (Text( badTimeOut, "TimeOuttextBox" ), Text( badTimeOut, "LogtextBox" ), Text( badTimeOut, "ServAddrtextBox" )) );
+            Assert.Equal( 2, Ui.Get<ListView>( badTimeOut, "ProviderslistView" ).Items.Count );
         }
 
         [Fact]
@@ -195,6 +199,9 @@ namespace Smev.Tests {
                 Assert.Equal( new[] { message }, Ui.Answer( () => Ui.Click( form, "Applybutton" ) ) );
                 Type( form, box, before );
             }
+            Type( form, "TimeOuttextBox", "x" );
+            Ui.Answer( () => Ui.Click( form, "OKbutton" ) );
+            Assert.False( form.IsDisposed );
 
             Assert.Equal( Config, File.ReadAllText( "SMEVService.exe.Config" ) );
             Assert.False( File.Exists( "appsettings.json" ) );

@@ -193,7 +193,7 @@ namespace Configurator {
                                             TimeOuttextBox.Text = valueAttr.Value;
                                         }
                                         else {
-                                            return;
+                                            break;
                                         }
                                         break;
                                     }
@@ -546,14 +546,16 @@ namespace Configurator {
         /// <param name="sender">The sender.</param>
         /// <param name="e">The e.</param>
         private void OKbutton_Click( object sender, EventArgs e ) {
-            ApplySettings();
-            Close();
+            if ( ApplySettings() ) {
+                Close();
+            }
         }
 
         /// <summary>
         /// The apply settings.
         /// </summary>
-        private void ApplySettings() {
+        /// <returns>Whether the settings were written.</returns>
+        private bool ApplySettings() {
 
 
             try {
@@ -649,7 +651,7 @@ namespace Configurator {
                                 }
                                 else {
                                     MessageBox.Show( "Введите число в поле таймаут обращений" );
-                                    return;
+                                    return false;
                                 }
                                 break;
                             case "LogPath":
@@ -670,7 +672,7 @@ namespace Configurator {
                                 }
                                 else {
                                     System.Windows.Forms.MessageBox.Show( "Введите число в поле Таймаут обращений \r\n за запросами(в минутах) " );
-                                    return;
+                                    return false;
                                 }
 
                                 break;
@@ -682,7 +684,7 @@ namespace Configurator {
                                 }
                                 else {
                                     System.Windows.Forms.MessageBox.Show( "Введите число в поле Количество потоков \r\n разгребающие очередь" );
-                                    return;
+                                    return false;
                                 }
 
                                 break;
@@ -869,10 +871,11 @@ namespace Configurator {
                 var appSettingsPath =  Path.Combine( Directory.GetCurrentDirectory(), "appsettings.json" );
                 var configStrings = JsonConvert.SerializeObject( new { SMEVConfig = config }, Newtonsoft.Json.Formatting.Indented );
                 File.WriteAllText( appSettingsPath, configStrings );
-
+                return true;
             }
             catch ( Exception ex ) {
                 MessageBox.Show( ex.ToString(), "Ошибка" );
+                return false;
             }
         }
 
