@@ -148,8 +148,8 @@ namespace Configurator {
 
                 foreach ( XmlNode node in appSettingsXml.ChildNodes ) {
                     if ( node.NodeType != XmlNodeType.Comment ) {
-                        var keyAttr = ( XmlAttribute? ) node.Attributes.GetNamedItem( "key" );
-                        var valueAttr = ( XmlAttribute? ) node.Attributes.GetNamedItem( "value" );
+                        var keyAttr = node.Attributes.GetNamedItem( "key" );
+                        var valueAttr = node.Attributes.GetNamedItem( "value" );
                         if ( keyAttr != null ) {
                             switch ( keyAttr.Value ) {
 
@@ -239,26 +239,26 @@ namespace Configurator {
                     foreach ( XmlNode conNode in consumers?.ChildNodes ) {
                         if ( conNode.Attributes != null ) {
                             QueueConfig queue = new QueueConfig() {
-                                RequestRoot = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "RequestRoot" ) )?.Value,
-                                ResponseRoot = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "ResponseRoot" ) )?.Value,
-                                NamespaceURI = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "NamespaceURI" ) )?.Value,
-                                TimeOut = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "TimeOut" ) )?.Value,
-                                OutputPath = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "OutputPath" ) )?.Value,
+                                RequestRoot = conNode.Attributes?.GetNamedItem( "RequestRoot" )?.Value,
+                                ResponseRoot = conNode.Attributes?.GetNamedItem( "ResponseRoot" )?.Value,
+                                NamespaceURI = conNode.Attributes?.GetNamedItem( "NamespaceURI" )?.Value,
+                                TimeOut = conNode.Attributes?.GetNamedItem( "TimeOut" )?.Value,
+                                OutputPath = conNode.Attributes?.GetNamedItem( "OutputPath" )?.Value,
                             };
-                            queue.ReplyTemplate = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "ReplyTemplate" ) )?.Value;
-                            queue.Name = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "Name" ) )?.Value;
-                            queue.MessageStatePath = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "MessageStatePath" ) )?.Value;
+                            queue.ReplyTemplate = conNode.Attributes?.GetNamedItem( "ReplyTemplate" )?.Value;
+                            queue.Name = conNode.Attributes?.GetNamedItem( "Name" )?.Value;
+                            queue.MessageStatePath = conNode.Attributes?.GetNamedItem( "MessageStatePath" )?.Value;
                             if ( conNode.Attributes?.GetNamedItem( "FilePrefix" ) == null ) {
                                 queue.FilePrefix = "Request_";
                             }
                             else {
-                                queue.FilePrefix = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "FilePrefix" ) )!.Value;
+                                queue.FilePrefix = conNode.Attributes?.GetNamedItem( "FilePrefix" )!.Value;
                             }
                             if ( conNode.Attributes?.GetNamedItem( "Version" ) == null ) {
                                 queue.Version = "3.1.1";
                             }
                             else {
-                                queue.Version = ( ( XmlAttribute? ) conNode.Attributes?.GetNamedItem( "Version" ) )?.Value;
+                                queue.Version = conNode.Attributes?.GetNamedItem( "Version" )?.Value;
                             }
                             ConsumerlistView.Items.Add( queue.ToString()
                             ).Tag = queue;
@@ -271,26 +271,26 @@ namespace Configurator {
                     foreach ( XmlNode provNode in providers.ChildNodes ) {
                         if ( provNode.Attributes != null ) {
                             QueueConfig queue = new QueueConfig() {
-                                RequestRoot = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "RequestRoot" ) )?.Value,
-                                ResponseRoot = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "ResponseRoot" ) )?.Value,
-                                NamespaceURI = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "NamespaceURI" ) )?.Value,
-                                TimeOut = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "TimeOut" ) )?.Value,
-                                OutputPath = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "OutputPath" ) )?.Value,
+                                RequestRoot = provNode.Attributes?.GetNamedItem( "RequestRoot" )?.Value,
+                                ResponseRoot = provNode.Attributes?.GetNamedItem( "ResponseRoot" )?.Value,
+                                NamespaceURI = provNode.Attributes?.GetNamedItem( "NamespaceURI" )?.Value,
+                                TimeOut = provNode.Attributes?.GetNamedItem( "TimeOut" )?.Value,
+                                OutputPath = provNode.Attributes?.GetNamedItem( "OutputPath" )?.Value,
                             };
-                            queue.ReplyTemplate = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "ReplyTemplate" ) )?.Value;
-                            queue.Name = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "Name" ) )?.Value;
-                            queue.MessageStatePath = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "MessageStatePath" ) )?.Value;
+                            queue.ReplyTemplate = provNode.Attributes?.GetNamedItem( "ReplyTemplate" )?.Value;
+                            queue.Name = provNode.Attributes?.GetNamedItem( "Name" )?.Value;
+                            queue.MessageStatePath = provNode.Attributes?.GetNamedItem( "MessageStatePath" )?.Value;
                             if ( provNode.Attributes?.GetNamedItem( "FilePrefix" ) == null ) {
                                 queue.FilePrefix = "Request_";
                             }
                             else {
-                                queue.FilePrefix = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "FilePrefix" ) )!.Value;
+                                queue.FilePrefix = provNode.Attributes?.GetNamedItem( "FilePrefix" )!.Value;
                             }
                             if ( provNode.Attributes?.GetNamedItem( "Version" ) == null ) {
                                 queue.Version = "3.1.1";
                             }
                             else {
-                                queue.Version = ( ( XmlAttribute? ) provNode.Attributes?.GetNamedItem( "Version" ) )?.Value;
+                                queue.Version = provNode.Attributes?.GetNamedItem( "Version" )?.Value;
                             }
 
                             ProviderslistView.Items.Add( queue.ToString()
@@ -301,12 +301,12 @@ namespace Configurator {
 
                 var smevAddr = configXml.SelectSingleNode( "configuration/system.serviceModel/client/endpoint" );
                 if ( smevAddr != null ) {
-                    SMEVAddrtextBox.Text = ( ( XmlAttribute? ) smevAddr.Attributes.GetNamedItem( "address" ) )?.Value;
+                    SMEVAddrtextBox.Text = smevAddr.Attributes.GetNamedItem( "address" )?.Value;
                 }
 
                 var service = configXml.SelectSingleNode( "configuration/system.serviceModel/services/service/host/baseAddresses/add" );
                 if ( service != null ) {
-                    ServAddrtextBox.Text = ( ( XmlAttribute? ) service.Attributes.GetNamedItem( "baseAddress" ) )?.Value;
+                    ServAddrtextBox.Text = service.Attributes.GetNamedItem( "baseAddress" )?.Value;
                 }
             }
             catch ( Exception ex ) {
