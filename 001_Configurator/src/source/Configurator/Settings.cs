@@ -192,9 +192,6 @@ namespace Configurator {
                                             smevConfig.FolderTimeOut = i;
                                             TimeOuttextBox.Text = valueAttr.Value;
                                         }
-                                        else {
-                                            break;
-                                        }
                                         break;
                                     }
                                 case "LogPath": {
@@ -412,7 +409,7 @@ namespace Configurator {
         private void ConsumerlistView_ItemSelectionChanged( object sender, ListViewItemSelectionChangedEventArgs e ) {
             if ( e != null ) {
                 QueueConfig queueConfig = null!;
-                if ( curConsLVI != null && curConsLVI != null ) {
+                if ( curConsLVI != null ) {
                     queueConfig = ( QueueConfig ) curConsLVI.Tag;
                     queueConfig.RequestRoot = ConsVidtextBox.Text;
                     queueConfig.ResponseRoot = ConsRespVidtextBox.Text;
@@ -472,7 +469,7 @@ namespace Configurator {
         private void ProviderslistView_ItemSelectionChanged( object sender, ListViewItemSelectionChangedEventArgs e ) {
             if ( e != null ) {
                 QueueConfig queueConfig = null;
-                if ( curProvLVI != null && curProvLVI != null ) {
+                if ( curProvLVI != null ) {
                     queueConfig = ( QueueConfig ) curProvLVI.Tag;
                     queueConfig.RequestRoot = ProvVidtextBox.Text;
                     queueConfig.NamespaceURI = ProvNamespaceURItextBox.Text;
