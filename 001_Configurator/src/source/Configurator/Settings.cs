@@ -851,9 +851,9 @@ namespace Configurator {
 
                 var serviceXml = configXml.SelectSingleNode( "configuration/system.serviceModel/services/service/host/baseAddresses/add" );
                 if ( serviceXml != null ) {
-                    XmlAttribute smevAttr = ( XmlAttribute? ) serviceXml.Attributes.GetNamedItem( "baseAddress" );
-                    if ( smevAttr != null ) {
-                        smevAttr.Value = ServAddrtextBox.Text;
+                    XmlAttribute serviceAttr = ( XmlAttribute? ) serviceXml.Attributes.GetNamedItem( "baseAddress" );
+                    if ( serviceAttr != null ) {
+                        serviceAttr.Value = ServAddrtextBox.Text;
                     }
                 }
                 this.smevConfig.Host = ServAddrtextBox.Text;
