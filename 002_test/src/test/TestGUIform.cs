@@ -41,14 +41,14 @@ namespace SmevClient
                     XmlNamespaceManager nsmanagerSign = new XmlNamespaceManager(dataToSend.NameTable);
                     nsmanagerSign.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
-                    XmlElement request1 = dataToSend.CreateElement("ds",
+                    XmlElement signature = dataToSend.CreateElement("ds",
                         "Signature",
                          nsmanagerSign.LookupNamespace("ds"));
 
                     IGetRequestResponseRequestMessage stat = SMEV.GetRequestResult(
                             client,
                             request,
-                            request1
+                            signature
                             );
 
                     //разбор ответного сообщения
