@@ -268,18 +268,16 @@ namespace SmevClient
                         tbGetResponseResult.Clear();
 
                         //если вернулся ответ - отображаем его
-                        if (stat is IGetResponseResponseResponseMessage responseRuslt
-                            && responseRuslt.GetResponse()?.GetSenderData()?.GetSenderData()?.GetStringFromXMLNode() != null)
+                        if (stat.GetResponse()?.GetSenderData()?.GetSenderData()?.GetStringFromXMLNode() != null)
                         {
 
                             string result = SMEV.GetSenderData(SMEV.GetResponse(stat)).GetSenderData().GetStringFromXMLNode();
                             tbGetResponseResult.AppendText("XML:\n" + result);
                         }
                         //если вернулся код ошибки - отображаем его
-                        else if (stat is IGetResponseResponseResponseMessage rejectResult
-                            && rejectResult.GetResponse()?.GetSenderData()?.GetRequestRejected()?.RejectCode != null)
+                        else if (stat.GetResponse()?.GetSenderData()?.GetRequestRejected()?.RejectCode != null)
                         {
-                            tbGetResponseResult.AppendText($"{SMEV.GetRequestRejected(SMEV.GetSenderData(SMEV.GetResponse(rejectResult))).RejectCode}: {SMEV.GetRequestRejected(SMEV.GetSenderData(SMEV.GetResponse(rejectResult))).RejectText}");
+                            tbGetResponseResult.AppendText($"{SMEV.GetRequestRejected(SMEV.GetSenderData(SMEV.GetResponse(stat))).RejectCode}: {SMEV.GetRequestRejected(SMEV.GetSenderData(SMEV.GetResponse(stat))).RejectText}");
                         }
 
                         else
