@@ -341,7 +341,6 @@ namespace SmevClient
                 {
                     ISMEVMessageExchangePortTypeClient client = session.Client;
 
-                    //1
                     //создаем объект с данными
                     ISenderProvidedResponseData request = session.GetSenderProvidedResponseData();
 
@@ -362,7 +361,6 @@ namespace SmevClient
                     XmlNamespaceManager nsmanager = new XmlNamespaceManager(dataToSend.NameTable);
                     nsmanager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
-                    //1.1
                     //отправляем запрос
                     XmlElement rtr;
                     IMessageMetadata sent = SMEV.SendResponse(client, request, null,
@@ -394,7 +392,6 @@ namespace SmevClient
                 {
                     ISMEVMessageExchangePortTypeClient client = session.Client;
 
-                    //1
                     //создаем объект с данными
                     ISenderProvidedResponseData request = session.GetSenderProvidedResponseData();
 
@@ -419,7 +416,6 @@ namespace SmevClient
                     XmlNamespaceManager nsmanager = new XmlNamespaceManager(dataToSend.NameTable);
                     nsmanager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
-                    //1.1
                     //отправляем запрос
                     XmlElement rtr;
                     IMessageMetadata sent = SMEV.SendResponse(client, request, null,
