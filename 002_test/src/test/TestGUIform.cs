@@ -206,12 +206,11 @@ namespace SmevClient
                     XmlNamespaceManager nsmanagerSign = new XmlNamespaceManager(dataToSend.NameTable);
                     nsmanagerSign.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
-                    XmlElement rtr;
                     IMessageMetadata sent = SMEV.SendRequest(client, request,
                         null,
                         dataToSend.CreateElement("ds",
                         "Signature",
-                        nsmanagerSign.LookupNamespace("ds")), null, out rtr);
+                        nsmanagerSign.LookupNamespace("ds")), null, out _);
 
                     //отображаем полученный ответ:
                     if (sent != null)
@@ -362,11 +361,10 @@ namespace SmevClient
                     nsmanager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
                     //отправляем запрос
-                    XmlElement rtr;
                     IMessageMetadata sent = SMEV.SendResponse(client, request, null,
                         dataToSend.CreateElement("ds",
                         "Signature",
-                        nsmanager.LookupNamespace("ds")), out rtr);
+                        nsmanager.LookupNamespace("ds")), out _);
 
                     if (sent != null)
                     {
@@ -417,11 +415,10 @@ namespace SmevClient
                     nsmanager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 
                     //отправляем запрос
-                    XmlElement rtr;
                     IMessageMetadata sent = SMEV.SendResponse(client, request, null,
                         dataToSend.CreateElement("ds",
                         "Signature",
-                        nsmanager.LookupNamespace("ds")), out rtr);
+                        nsmanager.LookupNamespace("ds")), out _);
 
                     if (sent != null)
                     {
