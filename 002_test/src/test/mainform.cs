@@ -14,8 +14,8 @@ namespace SmevClient
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox mtbAckTargetMessageId;
         private System.Windows.Forms.TabControl tabLab;
-        private System.Windows.Forms.TabPage tabLessThen20;
-        private System.Windows.Forms.TabPage tabMoreThen20;
+        private System.Windows.Forms.TabPage tabGetRequest;
+        private System.Windows.Forms.TabPage tabSendRequest;
         private System.Windows.Forms.ComboBox cbFormats;
         private System.Windows.Forms.Button btnAcknowledge;
         private System.Windows.Forms.Label ack;
@@ -69,7 +69,7 @@ namespace SmevClient
             this.cbType = new System.Windows.Forms.ComboBox();
             this.btnSignatureCert = new System.Windows.Forms.Button();
             this.tabLab = new System.Windows.Forms.TabControl();
-            this.tabMoreThen20 = new System.Windows.Forms.TabPage();
+            this.tabSendRequest = new System.Windows.Forms.TabPage();
             this.label5 = new System.Windows.Forms.Label();
             this.cbFormats = new System.Windows.Forms.ComboBox();
             this.cbAttachments = new System.Windows.Forms.CheckBox();
@@ -78,7 +78,7 @@ namespace SmevClient
             this.btnAckRequest = new System.Windows.Forms.Button();
             this.label12 = new System.Windows.Forms.Label();
             this.tbAckRequestAnswer = new System.Windows.Forms.RichTextBox();
-            this.tabLessThen20 = new System.Windows.Forms.TabPage();
+            this.tabGetRequest = new System.Windows.Forms.TabPage();
             this.label1 = new System.Windows.Forms.Label();
             this.cbCodes = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -114,16 +114,16 @@ namespace SmevClient
             this.mtbReqMessageID = new System.Windows.Forms.TextBox();
             this.btnAcknowledgeResponse = new System.Windows.Forms.Button();
             this.tabLab.SuspendLayout();
-            this.tabMoreThen20.SuspendLayout();
-            this.tabLessThen20.SuspendLayout();
+            this.tabSendRequest.SuspendLayout();
+            this.tabGetRequest.SuspendLayout();
             this.tabSendResponse.SuspendLayout();
             this.tabGetResult.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabLab
             // 
-            this.tabLab.Controls.Add(this.tabMoreThen20);
-            this.tabLab.Controls.Add(this.tabLessThen20);
+            this.tabLab.Controls.Add(this.tabSendRequest);
+            this.tabLab.Controls.Add(this.tabGetRequest);
             this.tabLab.Controls.Add(this.tabSendResponse);
             this.tabLab.Controls.Add(this.tabGetResult);
             this.tabLab.Location = new System.Drawing.Point(12, 45);
@@ -132,21 +132,21 @@ namespace SmevClient
             this.tabLab.Size = new System.Drawing.Size(740, 500);
             this.tabLab.TabIndex = 3;
             // 
-            // tabMoreThen20
+            // tabSendRequest
             // 
-            this.tabMoreThen20.Controls.Add(this.label5);
-            this.tabMoreThen20.Controls.Add(this.cbFormats);
-            this.tabMoreThen20.Controls.Add(this.cbAttachments);
-            this.tabMoreThen20.Controls.Add(this.label11);
-            this.tabMoreThen20.Controls.Add(this.tbGetSignedMessage);
-            this.tabMoreThen20.Controls.Add(this.btnAckRequest);
-            this.tabMoreThen20.Controls.Add(this.label12);
-            this.tabMoreThen20.Controls.Add(this.tbAckRequestAnswer);
-            this.tabMoreThen20.Location = new System.Drawing.Point(4, 22);
-            this.tabMoreThen20.Name = "tabMoreThen20";
-            this.tabMoreThen20.Size = new System.Drawing.Size(732, 474);
-            this.tabMoreThen20.TabIndex = 0;
-            this.tabMoreThen20.Text = "Отправить запрос";
+            this.tabSendRequest.Controls.Add(this.label5);
+            this.tabSendRequest.Controls.Add(this.cbFormats);
+            this.tabSendRequest.Controls.Add(this.cbAttachments);
+            this.tabSendRequest.Controls.Add(this.label11);
+            this.tabSendRequest.Controls.Add(this.tbGetSignedMessage);
+            this.tabSendRequest.Controls.Add(this.btnAckRequest);
+            this.tabSendRequest.Controls.Add(this.label12);
+            this.tabSendRequest.Controls.Add(this.tbAckRequestAnswer);
+            this.tabSendRequest.Location = new System.Drawing.Point(4, 22);
+            this.tabSendRequest.Name = "tabSendRequest";
+            this.tabSendRequest.Size = new System.Drawing.Size(732, 474);
+            this.tabSendRequest.TabIndex = 0;
+            this.tabSendRequest.Text = "Отправить запрос";
             // 
             // label5
             // 
@@ -213,25 +213,25 @@ namespace SmevClient
             this.tbAckRequestAnswer.Size = new System.Drawing.Size(712, 120);
             this.tbAckRequestAnswer.TabIndex = 7;
             // 
-            // tabLessThen20
+            // tabGetRequest
             // 
-            this.tabLessThen20.Controls.Add(this.label1);
-            this.tabLessThen20.Controls.Add(this.cbCodes);
-            this.tabLessThen20.Controls.Add(this.label2);
-            this.tabLessThen20.Controls.Add(this.mtbRequestDestination);
-            this.tabLessThen20.Controls.Add(this.label10);
-            this.tabLessThen20.Controls.Add(this.mtbServiceTarget);
-            this.tabLessThen20.Controls.Add(this.btnSendRequest);
-            this.tabLessThen20.Controls.Add(this.tbConsole);
-            this.tabLessThen20.Controls.Add(this.ack);
-            this.tabLessThen20.Controls.Add(this.label8);
-            this.tabLessThen20.Controls.Add(this.mtbAckTargetMessageId);
-            this.tabLessThen20.Controls.Add(this.btnAcknowledge);
-            this.tabLessThen20.Location = new System.Drawing.Point(4, 22);
-            this.tabLessThen20.Name = "tabLessThen20";
-            this.tabLessThen20.Size = new System.Drawing.Size(732, 474);
-            this.tabLessThen20.TabIndex = 1;
-            this.tabLessThen20.Text = "Получить запрос";
+            this.tabGetRequest.Controls.Add(this.label1);
+            this.tabGetRequest.Controls.Add(this.cbCodes);
+            this.tabGetRequest.Controls.Add(this.label2);
+            this.tabGetRequest.Controls.Add(this.mtbRequestDestination);
+            this.tabGetRequest.Controls.Add(this.label10);
+            this.tabGetRequest.Controls.Add(this.mtbServiceTarget);
+            this.tabGetRequest.Controls.Add(this.btnSendRequest);
+            this.tabGetRequest.Controls.Add(this.tbConsole);
+            this.tabGetRequest.Controls.Add(this.ack);
+            this.tabGetRequest.Controls.Add(this.label8);
+            this.tabGetRequest.Controls.Add(this.mtbAckTargetMessageId);
+            this.tabGetRequest.Controls.Add(this.btnAcknowledge);
+            this.tabGetRequest.Location = new System.Drawing.Point(4, 22);
+            this.tabGetRequest.Name = "tabGetRequest";
+            this.tabGetRequest.Size = new System.Drawing.Size(732, 474);
+            this.tabGetRequest.TabIndex = 1;
+            this.tabGetRequest.Text = "Получить запрос";
             // 
             // label1
             // 
@@ -568,10 +568,10 @@ namespace SmevClient
             this.Name = "MainForm";
             this.Text = "Тест обмена СМЭВ";
             this.tabLab.ResumeLayout(false);
-            this.tabMoreThen20.ResumeLayout(false);
-            this.tabMoreThen20.PerformLayout();
-            this.tabLessThen20.ResumeLayout(false);
-            this.tabLessThen20.PerformLayout();
+            this.tabSendRequest.ResumeLayout(false);
+            this.tabSendRequest.PerformLayout();
+            this.tabGetRequest.ResumeLayout(false);
+            this.tabGetRequest.PerformLayout();
             this.tabSendResponse.ResumeLayout(false);
             this.tabSendResponse.PerformLayout();
             this.tabGetResult.ResumeLayout(false);
